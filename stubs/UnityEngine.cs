@@ -6,10 +6,7 @@ using System.Linq;
 
 namespace UnityEngine {
 	public struct Rect {
-		public float x, y, width, height;
-		public Rect (float x, float y, float width, float height){
-			this.x = x; this.y = y; this.width = width; this.height = height;
-		}
+		public Rect (float x, float y, float width, float height){}
 	}
 	public struct Color {
 		public float a;
