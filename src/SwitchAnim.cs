@@ -12,24 +12,24 @@ public class SwitchAnim : MonoBehaviour {
 	/// </summary>
 	public virtual void OnMouseDown (){
 		if (name == "rightButton") {
-			(target.GetComponent(typeof(AnimationManager)) as AnimationManager).NextAnim();
+			target.GetComponent<AnimationManager>().NextAnim();
 		}
 		else {
-			(target.GetComponent(typeof(AnimationManager)) as AnimationManager).PrevAnim();
+			target.GetComponent<AnimationManager>().PrevAnim();
 		}
 		// 0 and 14 are the ends: each arrow hides itself at its own end and re-shows the opposite
 		// arrow otherwise.
-		if (((target.GetComponent(typeof(Animator)) as Animator).GetInteger("animer") == 0) && (name == "leftButton")) {
+		if ((target.GetComponent<Animator>().GetInteger("animer") == 0) && (name == "leftButton")) {
 			GetComponent<GUITexture>().enabled = false;
 		}
-		if ((target.GetComponent(typeof(Animator)) as Animator).GetInteger("animer") > 0) {
-			MonoBehaviour.print((target.GetComponent(typeof(Animator)) as Animator).GetInteger("animer"));
+		if (target.GetComponent<Animator>().GetInteger("animer") > 0) {
+			MonoBehaviour.print(target.GetComponent<Animator>().GetInteger("animer"));
 			GameObject.Find("leftButton").GetComponent<GUITexture>().enabled = true;
 		}
-		if (((target.GetComponent(typeof(Animator)) as Animator).GetInteger("animer") == 14) && (name == "rightButton")) {
+		if ((target.GetComponent<Animator>().GetInteger("animer") == 14) && (name == "rightButton")) {
 			GetComponent<GUITexture>().enabled = false;
 		}
-		if ((target.GetComponent(typeof(Animator)) as Animator).GetInteger("animer") < 14) {
+		if (target.GetComponent<Animator>().GetInteger("animer") < 14) {
 			GameObject.Find("rightButton").GetComponent<GUITexture>().enabled = true;
 		}
 	}

@@ -63,9 +63,6 @@ namespace UnityEngine {
 			components.Add(component);
 			return component;
 		}
-		public Component GetComponent (Type type){
-			return components.Find(type.IsInstanceOfType);
-		}
 		public T GetComponent<T> (){
 			return GetComponents<T>().FirstOrDefault();
 		}
@@ -79,9 +76,6 @@ namespace UnityEngine {
 	public class Component {
 		public GameObject gameObject;
 		public string name { get { return gameObject.name; } }
-		public Component GetComponent (Type type){
-			return gameObject.GetComponent(type);
-		}
 		public T GetComponent<T> (){
 			return gameObject.GetComponent<T>();
 		}
